@@ -1,0 +1,10 @@
+namespace MMSProcessManager.Activities
+{
+    class ShowNodeLog : BaseExecuteExternalProcessActivity
+    {
+        internal override bool Execute()
+        {
+            return true;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace VeldaNor
+{
+    public static class Logger
+    {
+        public static void Log(string message)
+        {
+          
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Microsoft.Web.WebView2.Core;
+using VeldaNor.DataAccess.ExtendedPropertyRepository;
+using RetailHero.POS.Core.Shared.Contracts.Models;
+
+using System.Collections.Generic;
+
+namespace CookieHelpers
+{
+    internal static class CookieHelper
+    {
+		
+        public static string ExtractCookieValue(List<CoreWebView2Cookie> cookies)
+        {
+            return null;
+        }
+    }
+}
