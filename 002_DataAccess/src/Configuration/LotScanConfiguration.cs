@@ -3,8 +3,6 @@ namespace VeldaNor.Configuration
     using System.Data.SqlClient;
     using System.IO;
     using System.Xml.Serialization;
-    using VeldaNor.Exceptions;
-    using RetailHero.POS.Core.DataAccess.Helper;
     using RetailHero.POS.Core.Shared.Helpers.Log;
 
     /// <summary>

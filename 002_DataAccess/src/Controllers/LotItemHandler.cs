@@ -7,18 +7,11 @@ namespace VeldaNor.Controllers
     using VeldaNor.DataAccess.ActiveUserRepository;
     using VeldaNor.DataAccess.ExtendedPropertyRepository;
     using VeldaNor.DataAccess.LotRepository;
-    using VeldaNor.Exceptions;
-    using VeldaNor.UserControls;
-    using VeldaNor.ViewModels;
-    using RetailHero.POS.Core.DataAccess.DataModel;
     using RetailHero.POS.Core.Services;
     using RetailHero.POS.Core.Shared.Contracts.Models;
     using RetailHero.POS.Core.Shared.Contracts.ViewModels;
     using RetailHero.POS.Core.Shared.Contracts.Views;
     using RetailHero.POS.Core.Shared.Enumerations;
-    using RetailHero.POS.Core.Shared.Models;
-    using RetailHero.POS.Core.Utility.Interfaces;
-    using RetailHero.POS.Core.Utility.Types;
     using RetailHero.POS.Core.Shared.Helpers.Log;
 
     public class LotItemHandler

@@ -33,11 +33,16 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return default;
+                return this._ID;
             }
             set
             {
-                
+                if ((this._ID != value))
+                {
+                    this.SendPropertyChanging();
+                    this._ID = value;
+                    this.SendPropertyChanged("ID");
+                }
             }
         }
 
@@ -46,11 +51,16 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return default;
+                return this._ItemID;
             }
             set
             {
-                
+                if ((this._ItemID != value))
+                {
+                    this.SendPropertyChanging();
+                    this._ItemID = value;
+                    this.SendPropertyChanged("ItemID");
+                }
             }
         }
 
@@ -59,11 +69,16 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return null;
+                return this._ItemLookupCode;
             }
             set
             {
-                
+                if ((this._ItemLookupCode != value))
+                {
+                    this.SendPropertyChanging();
+                    this._ItemLookupCode = value;
+                    this.SendPropertyChanged("ItemLookupCode");
+                }
             }
         }
 
@@ -72,11 +87,16 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return default;
+                return this._CreatedOn;
             }
             set
             {
-                
+                if ((this._CreatedOn != value))
+                {
+                    this.SendPropertyChanging();
+                    this._CreatedOn = value;
+                    this.SendPropertyChanged("CreatedOn");
+                }
             }
         }
 
@@ -84,11 +104,11 @@ namespace VeldaNor.DataAccess
         {
             add
             {
-                
+                this.propertyChangingHandler = ((PropertyChangingEventHandler)(Delegate.Combine(this.propertyChangingHandler, value)));
             }
             remove
             {
-                
+                this.propertyChangingHandler = ((PropertyChangingEventHandler)(Delegate.Remove(this.propertyChangingHandler, value)));
             }
         }
 
@@ -96,22 +116,28 @@ namespace VeldaNor.DataAccess
         {
             add
             {
-                
+                this.propertyChangedHandler = ((PropertyChangedEventHandler)(Delegate.Combine(this.propertyChangedHandler, value)));
             }
             remove
             {
-                
+                this.propertyChangedHandler = ((PropertyChangedEventHandler)(Delegate.Remove(this.propertyChangedHandler, value)));
             }
         }
 
         protected virtual void SendPropertyChanging()
         {
-           
+            if ((null != this.propertyChangingHandler))
+            {
+                this.propertyChangingHandler(this, ItemLot.emptyChangingEventArgs);
+            }
         }
 
         protected virtual void SendPropertyChanged(String propertyName)
         {
-           
+            if ((null != this.propertyChangedHandler))
+            {
+                this.propertyChangedHandler(this, new PropertyChangedEventArgs(propertyName));
+            }
         }
     }
 }

@@ -2,14 +2,15 @@ namespace VeldaNor.DataAccess.ActiveUserRepository
 {
     using System;
     using System.Data.SqlClient;
-    using RetailHero.POS.Core.DataAccess.DataModel;
-    using RetailHero.POS.Core.DataAccess.Helper;
+    using System.Linq;
 
     /// <summary>
     /// Represents an ActiveUserRepository
     /// </summary>
     public class ActiveUserRepository
     {
+        private readonly RMHStoreDataContext dataContext;
+
         /// <summary>
         /// Initializes a new instance of the <see cref="ActiveUserRepository"/> class.
         /// </summary>
@@ -17,7 +18,7 @@ namespace VeldaNor.DataAccess.ActiveUserRepository
         public ActiveUserRepository(
             SqlConnection connection)
         {
-            
+            this.dataContext = new RMHStoreDataContext(connection);
         }
 
         /// <summary>
@@ -27,7 +28,7 @@ namespace VeldaNor.DataAccess.ActiveUserRepository
         public void InsertActiveUser(
             ActiveUser user)
         {
-            
+            this.dataContext.ActiveUsers.InsertOnSubmit(user);
         }
 
         /// <summary>
@@ -37,7 +38,7 @@ namespace VeldaNor.DataAccess.ActiveUserRepository
         public void DeleteActiveUser(
             string sessionkey)
         {
-            
+            this.dataContext.ActiveUsers.DeleteAllOnSubmit(this.dataContext.ActiveUsers.Where(user => user.SessionKey == sessionkey));
         }
 
         /// <summary>
@@ -47,7 +48,7 @@ namespace VeldaNor.DataAccess.ActiveUserRepository
         public bool ActiveUserSessionExists(
             string sessionkey)
         {
-            return true;
+            return this.dataContext.ActiveUsers.Any(user => user.SessionKey == sessionkey);
         }
 
         /// <summary>
@@ -58,7 +59,7 @@ namespace VeldaNor.DataAccess.ActiveUserRepository
         public bool IsActiveUserElevated(
             int cashierId)
         {
-            return true;
+            return this.dataContext.RMH_LoginRoles.Any(role => role.CashierID == cashierId && role.IsElevated);
         }
         
         /// <summary>
@@ -66,7 +67,7 @@ namespace VeldaNor.DataAccess.ActiveUserRepository
         /// </summary>
         public void Save()
         {
-            
+            this.dataContext.SubmitChanges();
         }
     }
 }

@@ -5,9 +5,6 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
     using System.Data.SqlClient;
     using System.Linq;
     using VeldaNor.Controllers;
-    using VeldaNor.Exceptions;
-    using RetailHero.POS.Core.DataAccess.DataModel;
-    using RetailHero.POS.Core.DataAccess.Helper;
     using RetailHero.POS.Core.Shared.Helpers.Log;
 
     /// <summary>
@@ -15,6 +12,22 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
     /// </summary>
     public partial class ExtendedPropertyRepository
     {
+        private const string OrderEntityType = "Order";
+        private const string PurchaseOrderEntityType = "PurchaseOrder";
+        private const string ProductListEntityType = "ProductList";
+        private const string ModernSuiteServerUrlEntityType = "ModernSuiteServerUrl";
+
+        private readonly RMHStoreDataContext dataContext;
+
+        /// <summary>
+        /// Names the queries that run as stored procedures.
+        /// </summary>
+        public enum StoredProcedureType
+        {
+            SpecialOrderCustomers,
+            SpecialOrderCustomer
+        }
+
         /// <summary>
         /// Initializes a new instance of the <see cref="ExtendedPropertyRepository"/> class.
         /// </summary>
@@ -22,7 +35,7 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
         public ExtendedPropertyRepository(
             SqlConnection connection)
         {
-            
+            this.dataContext = new RMHStoreDataContext(connection);
         }
 
         /// <summary>
@@ -33,7 +46,13 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
         private string GetStoredProcedure(
             ExtendedPropertyRepository.StoredProcedureType procedure)
         {
-            return null;
+            switch (procedure)
+            {
+                case StoredProcedureType.SpecialOrderCustomer:
+                    return "EXEC mms.GetSpecialOrderCustomer @CustomerID = {0}";
+                default:
+                    return "EXEC mms.GetSpecialOrderCustomers";
+            }
         }
 
         /// <summary>
@@ -42,7 +61,8 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
         /// <returns>A list of Special Order Customers.</returns>
         public List<SpecialOrderCustomer> QuerySpecialOrderCustomers()
         {
-            return null;
+            return this.dataContext.ExecuteQuery<SpecialOrderCustomer>(
+                this.GetStoredProcedure(StoredProcedureType.SpecialOrderCustomers)).ToList();
         }
 
         /// <summary>
@@ -53,7 +73,8 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
         public SpecialOrderCustomer QuerySpecialOrderCustomer(
             int customerId)
         {
-            return null;
+            return this.dataContext.ExecuteQuery<SpecialOrderCustomer>(
+                this.GetStoredProcedure(StoredProcedureType.SpecialOrderCustomer), customerId).FirstOrDefault();
         }
 
         /// <summary>
@@ -64,7 +85,11 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
         public List<WorkOrder> QueryWorkOrdersByCustomerId(
             int customerId)
         {
-            return null;
+            return (from property in this.dataContext.ExtendedProperties
+                    join order in this.dataContext.Orders on property.EntityID equals order.ID
+                    where property.EntityType == OrderEntityType && order.CustomerID == customerId
+                    select new WorkOrder { OrderID = order.ID, CustomerID = order.CustomerID, SpecialOrderGuid = property.SpecialOrderGuid })
+                    .ToList();
         }
 
         /// <summary>
@@ -75,7 +100,9 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
         public List<SpecialOrder> QuerySpecialOrdersByWorkOrderIdAndPurchaseOrder(
             int workOrderId)
         {
-            return null;
+            return this.QuerySpecialOrdersByWorkOrderId(workOrderId, PurchaseOrderEntityType)
+                .Select(guid => new SpecialOrder { SpecialOrderGuid = guid, WorkOrderID = workOrderId, Products = this.QuerySpecialOrderProductsForPurchaseOrder(guid) })
+                .ToList();
         }
 
         /// <summary>
@@ -86,7 +113,22 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
         public List<SpecialOrder> QuerySpecialOrdersByWorkOrderIdAndProductList(
             int workOrderId)
         {
-            return null;
+            return this.QuerySpecialOrdersByWorkOrderId(workOrderId, ProductListEntityType)
+                .Select(guid => new SpecialOrder { SpecialOrderGuid = guid, WorkOrderID = workOrderId, Products = this.QuerySpecialOrderProductsForProductList(guid) })
+                .ToList();
+        }
+
+        /// <summary>
+        /// Queries for the special orders of a work order that are kept as the given entity type.
+        /// </summary>
+        private List<Guid> QuerySpecialOrdersByWorkOrderId(
+            int workOrderId,
+            string entityType)
+        {
+            return (from workOrder in this.dataContext.ExtendedProperties
+                    join property in this.dataContext.ExtendedProperties on workOrder.SpecialOrderGuid equals property.SpecialOrderGuid
+                    where workOrder.EntityType == OrderEntityType && workOrder.EntityID == workOrderId && property.EntityType == entityType
+                    select property.SpecialOrderGuid).Distinct().ToList();
         }
 
         /// <summary>
@@ -95,7 +137,9 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
         /// <returns>A list of special orders.</returns>
         public List<SpecialOrderCustomer> QuerySpecialOrdersForCustomers()
         {
-            return null;
+            return this.QuerySpecialOrderCustomers()
+                .Select(customer => customer.CustomerID).Distinct()
+                .Select(this.QuerySpecialOrdersForCustomer).ToList();
         }
 
         /// <summary>
@@ -106,7 +150,16 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
         public SpecialOrderCustomer QuerySpecialOrdersForCustomer(
             int customerId)
         {
-            return null;
+            SpecialOrderCustomer customer = this.QuerySpecialOrderCustomer(customerId);
+            if (customer != null)
+            {
+                customer.SpecialOrders = this.QueryWorkOrdersByCustomerId(customerId)
+                    .SelectMany(workOrder => this.QuerySpecialOrdersByWorkOrderIdAndPurchaseOrder(workOrder.OrderID)
+                        .Concat(this.QuerySpecialOrdersByWorkOrderIdAndProductList(workOrder.OrderID)))
+                    .ToList();
+            }
+
+            return customer;
         }
 
         /// <summary>
@@ -117,7 +170,11 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
         public SpecialOrderProduct[] QuerySpecialOrderProductsForPurchaseOrder(
             Guid specialOrderGuid)
         {
-            return null;
+            return (from property in this.dataContext.ExtendedProperties
+                    join entry in this.dataContext.PurchaseOrderEntries on property.EntityID equals entry.PurchaseOrderID
+                    where property.EntityType == PurchaseOrderEntityType && property.SpecialOrderGuid == specialOrderGuid
+                    select new SpecialOrderProduct { ItemID = entry.ItemID, Quantity = entry.QuantityOrdered, Price = entry.Price })
+                    .ToArray();
         }
 
         /// <summary>
@@ -128,7 +185,12 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
         public SpecialOrderProduct[] QuerySpecialOrderProductsForProductList(
             Guid specialOrderGuid)
         {
-            return null;
+            return (from property in this.dataContext.ExtendedProperties
+                    join entry in this.dataContext.ProductListEntries on property.EntityID equals entry.ProductListID
+                    join item in this.dataContext.Items on entry.ItemID equals item.ID
+                    where property.EntityType == ProductListEntityType && property.SpecialOrderGuid == specialOrderGuid
+                    select new SpecialOrderProduct { ItemID = entry.ItemID, Quantity = entry.Quantity, Price = item.Price })
+                    .ToArray();
         }
 
         /// <summary>
@@ -142,7 +204,13 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
             Guid specialOrderGuid,
             int cashierId)
         {
-            
+            this.dataContext.ExtendedProperties.InsertOnSubmit(new ExtendedProperty
+            {
+                SpecialOrderGuid = specialOrderGuid,
+                EntityType = OrderEntityType,
+                EntityID = orderId,
+                CashierID = cashierId
+            });
         }
 
         /// <summary>
@@ -153,7 +221,10 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
         public Guid GetSpecialOrderGuidFromOrderId(
             int orderId)
         {
-            return default(Guid);
+            return this.dataContext.ExtendedProperties
+                .Where(property => property.EntityType == OrderEntityType && property.EntityID == orderId)
+                .Select(property => property.SpecialOrderGuid)
+                .FirstOrDefault();
         }
 
         /// <summary>
@@ -163,7 +234,18 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
         public void AddOrderEntryComments(
             int orderId)
         {
-            
+            Guid specialOrderGuid = this.GetSpecialOrderGuidFromOrderId(orderId);
+            var pairs = from property in this.dataContext.ExtendedProperties
+                        join purchaseOrder in this.dataContext.PurchaseOrders on property.EntityID equals purchaseOrder.ID
+                        join purchaseOrderEntry in this.dataContext.PurchaseOrderEntries on purchaseOrder.ID equals purchaseOrderEntry.PurchaseOrderID
+                        join orderEntry in this.dataContext.OrderEntries on purchaseOrderEntry.ItemID equals orderEntry.ItemID
+                        where property.EntityType == PurchaseOrderEntityType && property.SpecialOrderGuid == specialOrderGuid && orderEntry.OrderID == orderId
+                        select new OrderPurchasePair { OrderEntry = orderEntry, PurchaseOrder = purchaseOrder };
+
+            foreach (OrderPurchasePair pair in pairs.ToList())
+            {
+                pair.OrderEntry.Comment = "Special Order PO " + pair.PurchaseOrder.PONumber;
+            }
         }
 
         /// <summary>
@@ -172,7 +254,10 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
         /// <returns>The endpoint url as a string.</returns>
         public string GetModernSuiteServerUrl()
         {
-            return null;
+            return this.dataContext.ExtendedProperties
+                .Where(property => property.EntityType == ModernSuiteServerUrlEntityType)
+                .Select(property => property.Value)
+                .FirstOrDefault();
         }
 
         /// <summary>
@@ -182,7 +267,8 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
         public void DeleteSpecialOrderRecords(
             int orderId)
         {
-            
+            this.dataContext.ExtendedProperties.DeleteAllOnSubmit(
+                this.dataContext.ExtendedProperties.Where(property => property.EntityType == OrderEntityType && property.EntityID == orderId));
         }
 
         /// <summary>
@@ -190,7 +276,7 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
         /// </summary>
         public void Save()
         {
-            
+            this.dataContext.SubmitChanges();
         }
 
         private class OrderPurchasePair
@@ -202,11 +288,11 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
             {
                 get
                 {
-                    return null;
+                    return this.orderEntry;
                 }
                 set
                 {
-                    
+                    this.orderEntry = value;
                 }
             }
             
@@ -214,11 +300,11 @@ namespace VeldaNor.DataAccess.ExtendedPropertyRepository
             {
                 get
                 {
-                    return null;
+                    return this.purchaseOrder;
                 }
                 set
                 {
-                    
+                    this.purchaseOrder = value;
                 }
             }
         }

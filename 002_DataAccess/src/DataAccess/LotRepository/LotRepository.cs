@@ -1,11 +1,10 @@
 namespace VeldaNor.DataAccess.LotRepository
 {
     using System;
+    using System.Data.Linq;
     using System.Data.SqlClient;
     using System.Linq;
     using VeldaNor.Controllers;
-    using RetailHero.POS.Core.DataAccess.DataModel;
-    using RetailHero.POS.Core.DataAccess.Helper;
     using RetailHero.POS.Core.Shared.Helpers.Log;
 
     /// <summary>
@@ -13,6 +12,8 @@ namespace VeldaNor.DataAccess.LotRepository
     /// </summary>
     public class LotRepository
     {
+        private readonly RMHStoreDataContext dataContext;
+
         /// <summary>
         /// Initializes a new instance of the <see cref="LotRepository"/> class.
         /// </summary>
@@ -20,7 +21,7 @@ namespace VeldaNor.DataAccess.LotRepository
         public LotRepository(
             SqlConnection connection)
         {
-            
+            this.dataContext = new RMHStoreDataContext(connection);
         }
 
         /// <summary>
@@ -33,7 +34,7 @@ namespace VeldaNor.DataAccess.LotRepository
             int itemID,
             string lotCode)
         {
-            return null;
+            return this.dataContext.ItemLotCodes.FirstOrDefault(lot => lot.ItemID == itemID && lot.LotCode == lotCode);
         }
 
         /// <summary>
@@ -44,7 +45,7 @@ namespace VeldaNor.DataAccess.LotRepository
         public int GetItemIDFromLotNumber(
             string lotNumber)
         {
-            return default(int);
+            return this.dataContext.ItemLotCodes.Where(lot => lot.LotCode == lotNumber).Select(lot => lot.ItemID).FirstOrDefault();
         }
 
         /// <summary>
@@ -55,7 +56,7 @@ namespace VeldaNor.DataAccess.LotRepository
         public ItemLotCode GetItemLotCodeFromLotNumber(
             string lotNumber)
         {
-            return null;
+            return this.dataContext.ItemLotCodes.FirstOrDefault(lot => lot.LotCode == lotNumber);
         }
 
         /// <summary>
@@ -66,7 +67,7 @@ namespace VeldaNor.DataAccess.LotRepository
         public ItemLotAttribute GetItemLotAttributeFromLotCodeId(
             int itemLotCodeId)
         {
-            return null;
+            return this.dataContext.ItemLotAttributes.FirstOrDefault(attribute => attribute.ItemLotCodeID == itemLotCodeId);
         }
 
         /// <summary>
@@ -76,7 +77,10 @@ namespace VeldaNor.DataAccess.LotRepository
         public void UpdateItemLotCode(
             ItemLotCode itemLotCode)
         {
-            
+            if (this.dataContext.ItemLotCodes.GetOriginalEntityState(itemLotCode) == null)
+            {
+                this.dataContext.ItemLotCodes.Attach(itemLotCode, true);
+            }
         }
         
         /// <summary>
@@ -86,7 +90,10 @@ namespace VeldaNor.DataAccess.LotRepository
         public void UpdateItemLotAttribte(
             ItemLotAttribute itemLotAttribute)
         {
-            
+            if (this.dataContext.ItemLotAttributes.GetOriginalEntityState(itemLotAttribute) == null)
+            {
+                this.dataContext.ItemLotAttributes.Attach(itemLotAttribute, true);
+            }
         }
 
         /// <summary>
@@ -96,7 +103,7 @@ namespace VeldaNor.DataAccess.LotRepository
         public void InsertItemActionHistory(
             ItemLotActionHistory itemLotActionHistory)
         {
-            
+            this.dataContext.ItemLotActionHistories.InsertOnSubmit(itemLotActionHistory);
         }
 
         /// <summary>
@@ -104,7 +111,8 @@ namespace VeldaNor.DataAccess.LotRepository
         /// </summary>
         public void RefreshRepositoryData()
         {
-            
+            this.dataContext.Refresh(RefreshMode.OverwriteCurrentValues, this.dataContext.ItemLotCodes);
+            this.dataContext.Refresh(RefreshMode.OverwriteCurrentValues, this.dataContext.ItemLotAttributes);
         }
 
         /// <summary>
@@ -112,7 +120,7 @@ namespace VeldaNor.DataAccess.LotRepository
         /// </summary>
         public void Save()
         {
-            
+            this.dataContext.SubmitChanges();
         }
     }
 }

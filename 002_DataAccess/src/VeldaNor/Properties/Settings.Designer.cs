@@ -9,7 +9,7 @@ namespace VeldaNor.Properties {
         {
             get
             {
-                return default;
+                return defaultInstance;
             }
         }
         
@@ -20,7 +20,7 @@ namespace VeldaNor.Properties {
             "rd=<password>")]
         public string rmhcentralstore1ConnectionString {
             get {
-                return null;
+                return ((string)(this["rmhcentralstore1ConnectionString"]));
             }
         }
 
@@ -31,7 +31,7 @@ namespace VeldaNor.Properties {
             "nect Timeout=30;Encrypt=False;TrustServerCertificate=False")]
         public string RMHCentralStore1ConnectionString1 {
             get {
-                return null;
+                return ((string)(this["RMHCentralStore1ConnectionString1"]));
             }
         }
     }

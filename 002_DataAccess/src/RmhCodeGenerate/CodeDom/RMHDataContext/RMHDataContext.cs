@@ -10,11 +10,21 @@ namespace VeldaNor.DataAccess
 
         private static System.Data.Linq.Mapping.MappingSource mappingSource = new System.Data.Linq.Mapping.AttributeMappingSource();
 
+        public RMHStoreDataContext() :
+                base(global::VeldaNor.Properties.Settings.Default.RMHCentralStore1ConnectionString1, mappingSource)
+        {
+        }
+
+        public RMHStoreDataContext(System.Data.IDbConnection connection) :
+                base(connection, mappingSource)
+        {
+        }
+
         public System.Data.Linq.Table<ItemLot> ItemLots
         {
             get
             {
-                return null;
+                return this.GetTable<ItemLot>();
             }
         }
 
@@ -22,7 +32,7 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return null;
+                return this.GetTable<ItemLotActionHistory>();
             }
         }
 
@@ -30,7 +40,7 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return null;
+                return this.GetTable<ItemLotCode>();
             }
         }
 
@@ -38,7 +48,7 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return null;
+                return this.GetTable<Item>();
             }
         }
 
@@ -46,7 +56,7 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return null;
+                return this.GetTable<ItemLotAttribute>();
             }
         }
 
@@ -54,7 +64,7 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return null;
+                return this.GetTable<ActiveUser>();
             }
         }
 
@@ -62,7 +72,7 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return null;
+                return this.GetTable<RMH_LoginRole>();
             }
         }
 
@@ -70,7 +80,7 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return null;
+                return this.GetTable<ExtendedProperty>();
             }
         }
 
@@ -78,7 +88,7 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return null;
+                return this.GetTable<PurchaseOrderEntry>();
             }
         }
 
@@ -86,7 +96,7 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return null;
+                return this.GetTable<PurchaseOrder>();
             }
         }
 
@@ -94,7 +104,7 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return null;
+                return this.GetTable<OrderEntry>();
             }
         }
 
@@ -102,7 +112,7 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return null;
+                return this.GetTable<Order>();
             }
         }
 
@@ -110,7 +120,7 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return null;
+                return this.GetTable<Customer>();
             }
         }
 
@@ -118,7 +128,7 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return null;
+                return this.GetTable<Supplier>();
             }
         }
 
@@ -126,7 +136,7 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return null;
+                return this.GetTable<SupplierList>();
             }
         }
 
@@ -134,7 +144,7 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return null;
+                return this.GetTable<ProductList>();
             }
         }
 
@@ -142,7 +152,7 @@ namespace VeldaNor.DataAccess
         {
             get
             {
-                return null;
+                return this.GetTable<ProductListEntry>();
             }
         }
     }
