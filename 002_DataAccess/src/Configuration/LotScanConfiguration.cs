@@ -32,6 +32,17 @@ namespace VeldaNor.Configuration
         /// </summary>
         public static bool LoadConfiguration()
         {
+            if (!File.Exists(configurationFilePath))
+            {
+                return false;
+            }
+
+            using (var reader = new StreamReader(configurationFilePath))
+            {
+                var serializer = new XmlSerializer(typeof(string), new XmlRootAttribute("BarCodeDelimiter"));
+                barCodeDelimiter = ((string)serializer.Deserialize(reader))[0];
+            }
+
             return true;
         }
 
@@ -45,7 +56,7 @@ namespace VeldaNor.Configuration
         {
             get
             {
-                return default(char);
+                return barCodeDelimiter;
             }
         }
         #endregion

@@ -1,12 +1,18 @@
 namespace VeldaNor.Controllers
 {
+    using System;
     using System.Collections.Generic;
+    using System.Data.SqlClient;
+    using System.Linq;
     using System.Windows;
     using System.Windows.Controls;
     using VeldaNor.Configuration;
+    using VeldaNor.Constant;
+    using VeldaNor.DataAccess;
     using VeldaNor.DataAccess.ActiveUserRepository;
     using VeldaNor.DataAccess.ExtendedPropertyRepository;
     using VeldaNor.DataAccess.LotRepository;
+    using VeldaNor.Properties;
     using RetailHero.POS.Core.Services;
     using RetailHero.POS.Core.Shared.Contracts.Models;
     using RetailHero.POS.Core.Shared.Contracts.ViewModels;
@@ -22,11 +28,11 @@ namespace VeldaNor.Controllers
         {
             get
             {
-                return null;
+                return this.transaction;
             }
             set
             {
-                
+                this.transaction = value;
             }
         }
 
@@ -34,11 +40,11 @@ namespace VeldaNor.Controllers
         {
             get
             {
-                return null;
+                return lotCodeDetails;
             }
             set
             {
-                
+                lotCodeDetails = value;
             }
         }
 
@@ -49,7 +55,9 @@ namespace VeldaNor.Controllers
         public void UpdateLotItemCodeAttribute(
             Dictionary<int, string> itemKeyLot)
         {
-            
+            var lotRepository = new LotRepository(new SqlConnection(Settings.Default.rmhcentralstore1ConnectionString));
+            this.UpdateLotAttributes(lotRepository, itemKeyLot);
+            lotRepository.Save();
         }
 
         /// <summary>
@@ -61,7 +69,22 @@ namespace VeldaNor.Controllers
             LotRepository lotRepository,
             Dictionary<int, string> itemKeyLot)
         {
-            
+            foreach (KeyValuePair<int, string> itemLot in itemKeyLot)
+            {
+                ITransactionItem item = this.Transaction.Items.First(entry => entry.EntryKey == itemLot.Key);
+                ItemLotCode itemLotCode = lotRepository.GetItemLotCodeFromItemID(item.ItemID, itemLot.Value);
+                ItemLotAttribute itemLotAttribute = lotRepository.GetItemLotAttributeFromLotCodeId(itemLotCode.ID);
+                itemLotAttribute.Quantity -= item.Quantity;
+                itemLotAttribute.LastUpdated = DateTime.Now;
+                lotRepository.UpdateItemLotAttribte(itemLotAttribute);
+                lotRepository.InsertItemActionHistory(new ItemLotActionHistory
+                {
+                    ItemLotCodeID = itemLotCode.ID,
+                    ActionType = (int)(item.Quantity < 0 ? LotActionType.Return : LotActionType.Sale),
+                    Quantity = Math.Abs(item.Quantity),
+                    ActionDate = DateTime.Now
+                });
+            }
         }
 
         /// <summary>
@@ -71,7 +94,16 @@ namespace VeldaNor.Controllers
         /// <returns>The lotCode details</returns>
         public string ProcessScannedLot(string barCodeInput)
         {
-            return null;
+            if (string.IsNullOrWhiteSpace(barCodeInput))
+            {
+                return null;
+            }
+
+            string lotNumber = barCodeInput.Split(LotScanConfiguration.BarCodeDelimiter)[0].Trim();
+            var lotRepository = new LotRepository(new SqlConnection(Settings.Default.rmhcentralstore1ConnectionString));
+            ItemLotCode itemLotCode = lotRepository.GetItemLotCodeFromItemID(this.Transaction.Items.Last().ItemID, lotNumber);
+            LotCodeDetails = itemLotCode == null ? null : itemLotCode.LotCode;
+            return LotCodeDetails;
         }
 
         /// <summary>
@@ -81,7 +113,8 @@ namespace VeldaNor.Controllers
         /// <returns>ListofItems</returns>
         public Dictionary<int, string> AddItemEntryComment(ITransactionItem item)
         {
-            return null;
+            item.Comment = "Lot " + LotCodeDetails;
+            return new Dictionary<int, string> { { item.EntryKey, LotCodeDetails } };
         }
     }
 }

@@ -15,6 +15,12 @@ namespace VeldaNor.Controllers
     using RetailHero.POS.Core.Shared.MetaData;
     using VeldaNor;
     using System.Collections.Generic;
+    using System.Data.SqlClient;
+    using System.Linq;
+    using VeldaNor.DataAccess;
+    using VeldaNor.Properties;
+    using VeldaNor.WebViews.ModernSuite;
+    using VeldaNor.WebViews.SpecialOrderWorkflow;
     using VeldaNor.DataAccess.LotRepository;
     using VeldaNor.DataAccess.ExtendedPropertyRepository;
     using VeldaNor.DataAccess.ActiveUserRepository;
@@ -42,10 +48,11 @@ namespace VeldaNor.Controllers
         {
             get
             {
-                return null;
+                return this.transaction;
             }
             set
             {
+                this.transaction = value;
             }
         }
 
@@ -53,10 +60,11 @@ namespace VeldaNor.Controllers
         {
             get
             {
-                return null;
+                return this.transactionViewModel;
             }
             set
             {
+                this.transactionViewModel = value;
             }
         }
 
@@ -64,10 +72,11 @@ namespace VeldaNor.Controllers
         {
             get
             {
-                return null;
+                return this.mainWindow;
             }
             set
             {
+                this.mainWindow = value;
             }
         }
 
@@ -75,8 +84,25 @@ namespace VeldaNor.Controllers
         /// <summary>
         /// Initializes a new instance of the <see cref="MSPOSRMHController"/> class.
         /// </summary>
-        public MSPOSRMHController()
+        [ImportingConstructor]
+        public MSPOSRMHController(ServiceProvider serviceProvider)
         {
+            this.serviceProvider = serviceProvider;
+            this.Transaction = serviceProvider.GetService<ITransaction>();
+            this.TransactionViewModel = serviceProvider.GetService<ITransactionViewModel>();
+            this.MainWindow = serviceProvider.GetService<IPOSMainWindow>();
+            if (!this.isSubscribed)
+            {
+                this.Transaction.ItemScanned += this.OnItemScanned;
+                this.Transaction.ItemDeleted += this.OnItemDeleted;
+                this.Transaction.TotalCalculated += this.OnTotalCalculated;
+                this.Transaction.StatsCompleted += this.OnStatsCompleted;
+                this.MainWindow.Closing += this.OnFormClosing;
+                this.isSubscribed = true;
+            }
+
+            this.ProcessTaskView();
+            this.ProcessMainWindowView();
         }   
 
         #region Event Handlers
@@ -90,7 +116,20 @@ namespace VeldaNor.Controllers
             ITransactionItem sender,
             EventArgs e)
         {
-            
+            try
+            {
+                using (var dataContext = new RMHStoreDataContext(new SqlConnection(Settings.Default.rmhcentralstore1ConnectionString)))
+                {
+                    if (dataContext.ItemLots.Any(lot => lot.ItemID == sender.ItemID))
+                    {
+                        this.MainWindow.ShowPrompt("Scan the lot barcode", this.OnPromptClosing);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Log("Lot item scan: " + ex.Message);
+            }
         }
 
         /// <summary>
@@ -100,7 +139,29 @@ namespace VeldaNor.Controllers
         private void OnStatsCompleted(
             EventArgs e)
         {
-            
+            try
+            {
+                if (itemEntryCommentList.Count > 0)
+                {
+                    new LotItemHandler { Transaction = this.Transaction }.UpdateLotItemCodeAttribute(itemEntryCommentList);
+                }
+
+                if (this.HasSpecialOrderItems(this.Transaction.Order, this.Transaction.Type))
+                {
+                    var extendedPropertyHandler = new ExtendedPropertyHandler();
+                    extendedPropertyHandler.AddOrderToSpecialOrder(this.Transaction.Order.ID, this.MainWindow.CashierID);
+                    extendedPropertyHandler.AddSpecialOrderEntryComments(this.Transaction.Order.ID);
+                    ExtendedPropertyHandler.SpecialOrderGuid = Guid.Empty;
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Log("Transaction completion: " + ex.Message);
+            }
+            finally
+            {
+                itemEntryCommentList.Clear();
+            }
         }
 
         /// <summary>
@@ -108,7 +169,27 @@ namespace VeldaNor.Controllers
         /// </summary>
         private void ProcessTaskView()
         {
-            
+            this.MainWindow.AddTaskButton("Special Orders", (sender, e) => this.ShowView("Special orders", () =>
+                new SpecialOrderCustomerView(new ExtendedPropertyHandler().GetSpecialOrderCustomers(), this.Transaction, this.MainWindow).ShowDialog()));
+            this.MainWindow.AddTaskButton("Special Order Workflow", (sender, e) => this.ShowView("Special order workflow", () =>
+                new SpecialOrderWebView(this.Transaction, this.MainWindow).Show()));
+            this.MainWindow.AddTaskButton("Modern Suite", (sender, e) => this.ShowView("Modern Suite", () =>
+                new MSWebView(this.Transaction, this.MainWindow).Show()));
+        }
+
+        /// <summary>
+        /// Shows a view from a task button, logging what fails.
+        /// </summary>
+        private void ShowView(string viewName, Action show)
+        {
+            try
+            {
+                show();
+            }
+            catch (Exception ex)
+            {
+                Logger.Log(viewName + " view: " + ex.Message);
+            }
         }
 
         /// <summary>
@@ -116,7 +197,18 @@ namespace VeldaNor.Controllers
         /// </summary>
         private void ProcessMainWindowView()
         {
-            
+            try
+            {
+                var activeUserHandler = new ActiveUserHandler();
+                if (!activeUserHandler.ActiveUserRecordExists(this.MainWindow.SessionKey))
+                {
+                    activeUserHandler.InsertActiveUserRecord(this.MainWindow.CashierID, this.MainWindow.CashierName, this.MainWindow.SessionKey);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Log("Active user: " + ex.Message);
+            }
         }
 
         /// <summary>
@@ -128,7 +220,7 @@ namespace VeldaNor.Controllers
             ITransactionItem sender,
             EventArgs e)
         {
-            
+            itemEntryCommentList.Remove(sender.EntryKey);
         }
 
         /// <summary>
@@ -152,7 +244,17 @@ namespace VeldaNor.Controllers
             IOrder sender,
             EventArgs e)
         {
-            
+            try
+            {
+                if (this.Transaction.Type == TransactionType.Void)
+                {
+                    new ExtendedPropertyHandler().DeleteSpecialOrderRecords(sender.ID);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Log("Special order total: " + ex.Message);
+            }
         }
 
         /// <summary>
@@ -165,7 +267,7 @@ namespace VeldaNor.Controllers
             IOrder sender,
             TransactionType type)
         {
-            return true;
+            return type == TransactionType.Sale && sender.ID != 0 && ExtendedPropertyHandler.SpecialOrderGuid != Guid.Empty;
         }
 
         /// <summary>
@@ -173,13 +275,39 @@ namespace VeldaNor.Controllers
         /// </summary>
         private void OnFormClosing()
         {
-            
+            try
+            {
+                new ActiveUserHandler().DeleteActiveUserRecord(this.MainWindow.SessionKey);
+            }
+            catch (Exception ex)
+            {
+                Logger.Log("Active user: " + ex.Message);
+            }
         }
 
         private void OnPromptClosing(
             string message,
             System.ComponentModel.CancelEventArgs e)
         {
+            try
+            {
+                var lotItemHandler = new LotItemHandler { Transaction = this.Transaction };
+                scannedLotCode = lotItemHandler.ProcessScannedLot(message);
+                if (scannedLotCode == null)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+
+                foreach (KeyValuePair<int, string> itemLot in lotItemHandler.AddItemEntryComment(this.Transaction.Items.Last()))
+                {
+                    itemEntryCommentList[itemLot.Key] = itemLot.Value;
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Log("Lot scan: " + ex.Message);
+            }
         }
 
         #endregion

@@ -3,6 +3,7 @@ using VeldaNor.DataAccess.ExtendedPropertyRepository;
 using RetailHero.POS.Core.Shared.Contracts.Models;
 
 using System.Collections.Generic;
+using System.Linq;
 
 namespace CookieHelpers
 {
@@ -11,7 +12,7 @@ namespace CookieHelpers
 		
         public static string ExtractCookieValue(List<CoreWebView2Cookie> cookies)
         {
-            return null;
+            return cookies.Where(cookie => cookie.Name == "token").Select(cookie => cookie.Value).FirstOrDefault();
         }
     }
 }
