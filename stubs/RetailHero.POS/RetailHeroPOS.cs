@@ -5,6 +5,10 @@ namespace RetailHero.POS.Core.Services
 {
     using System;
     using System.Collections.Generic;
+    using System.ComponentModel.Composition;
+    using System.ComponentModel.Composition.Hosting;
+    using System.Linq;
+    using System.Reflection;
 
     public class ServiceProvider
     {
@@ -13,6 +17,30 @@ namespace RetailHero.POS.Core.Services
         public void RegisterService<T>(T service) => services[typeof(T)] = service;
 
         public T GetService<T>() => (T)services[typeof(T)];
+    }
+
+    public static class ExtensionLoader
+    {
+        /// <summary>
+        /// Composes the extensions of a plug-in assembly with the host's services, as the POS loads them.
+        /// Only exported types are catalogued: the WPF views cannot load under Mono.
+        /// </summary>
+        public static CompositionContainer Compose(Assembly plugin, ServiceProvider serviceProvider)
+        {
+            Type[] types;
+            try
+            {
+                types = plugin.GetTypes();
+            }
+            catch (ReflectionTypeLoadException ex)
+            {
+                types = ex.Types;
+            }
+
+            var container = new CompositionContainer(new TypeCatalog(types.Where(type => type != null && type.IsDefined(typeof(ExportAttribute), false))));
+            container.ComposeExportedValue(serviceProvider);
+            return container;
+        }
     }
 }
 
@@ -38,14 +66,14 @@ namespace RetailHero.POS.Core.Shared.MetaData
             Description = description;
             Vendor = vendor;
             Id = id;
-            Version = new Version(major, minor, build);
+            Version = major + "." + minor + "." + build;
         }
 
         public string Name { get; }
         public string Description { get; }
         public string Vendor { get; }
         public string Id { get; }
-        public Version Version { get; }
+        public string Version { get; }
     }
 }
 
