@@ -32,15 +32,17 @@ namespace VeldaNor.Configuration
         /// </summary>
         public static bool LoadConfiguration()
         {
-            if (!File.Exists(configurationFilePath))
+            try
+            {
+                using (var reader = new StreamReader(configurationFilePath))
+                {
+                    var serializer = new XmlSerializer(typeof(string), new XmlRootAttribute("BarCodeDelimiter"));
+                    barCodeDelimiter = ((string)serializer.Deserialize(reader))[0];
+                }
+            }
+            catch (IOException)
             {
                 return false;
-            }
-
-            using (var reader = new StreamReader(configurationFilePath))
-            {
-                var serializer = new XmlSerializer(typeof(string), new XmlRootAttribute("BarCodeDelimiter"));
-                barCodeDelimiter = ((string)serializer.Deserialize(reader))[0];
             }
 
             return true;

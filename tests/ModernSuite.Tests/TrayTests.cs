@@ -1,0 +1,69 @@
+using System;
+using System.Collections;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MMSProcessManager;
+using MMSProcessManager.Activities;
+using Xunit;
+
+namespace ModernSuite.Tests
+{
+    // The tray program against real pm2, through the cmd.exe stand-in on PATH (see README).
+    public class TrayTests
+    {
+        private static readonly string EcosystemFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Ecosystem.json");
+
+        private static void WriteEcosystem(string apps) => File.WriteAllText(EcosystemFile, "{ \"apps\": [" + apps + "] }");
+
+        private static void RunPm2(string command)
+        {
+            var process = Process.Start(new ProcessStartInfo("cmd.exe", "/C pm2 " + command) { UseShellExecute = false });
+            process.WaitForExit();
+        }
+
+        [Fact]
+        public void TrayMenuShowsAndStopsTheCentralServer()
+        {
+            string server = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/ms-server.js"));
+            WriteEcosystem("{ \"name\": \"TestCentral\", \"script\": \"" + server + "\", \"env\": { \"MSC_SERVER_NAME\": \"TestCentral\", \"MSC_SERVER_PORT\": 4450 } }");
+            RunPm2("start \"" + EcosystemFile + "\"");
+            try
+            {
+                var trayView = new MMSTrayView();
+                var items = trayView.trayContextMenu.Items.Cast<ToolStripItem>().ToList();
+                Assert.Equal(new[] { "TestCentral", "", "Stop All", "Exit" }, items.Select(item => item.Text));
+                var actions = ((ToolStripMenuItem)items[0]).DropDownItems.Cast<ToolStripItem>().ToList();
+                Assert.Equal(10, actions.Count);
+                Assert.True(new QueryServerConnection("TestCentral").Execute());
+
+                actions.Single(item => item.Text == "Stop TestCentral").PerformClick();
+                Assert.False(new QueryServerConnection("TestCentral").Execute());
+                trayView.ExitThread();
+            }
+            finally
+            {
+                RunPm2("delete TestCentral");
+            }
+        }
+
+        [Fact]
+        public void StoreEnvironmentReadsEachAppWithDefaults()
+        {
+            // the store environment is told by the program's folder name
+            string storeFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "Modern Mobile Suite For RMH");
+            Directory.CreateDirectory(storeFolder);
+            string program = Path.Combine(storeFolder, "MMSProcessManager.exe");
+            File.Copy(typeof(MMSTrayView).Assembly.Location, program);
+            WriteEcosystem("{ \"env\": { \"MS_SERVER_NAME\": \"North\", \"MS_SERVER_PORT\": 4460 } }, { \"env\": { } }");
+
+            Type helper = Assembly.LoadFile(program).GetType("MMSProcessManager.Activities.ActivityHelper");
+            var instances = ((IEnumerable)helper.GetMethod("GetPM2InstancesConfig", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null }))
+                .Cast<object>().Select(instance => string.Join(":", new[] { "Name", "Port", "StoreServiceName" }.Select(name => instance.GetType().GetProperty(name).GetValue(instance))));
+
+            Assert.Equal(new[] { "North:4460:MS Startup Service - North", "Store2:4442:MS Startup Service - Store2" }, instances);
+        }
+    }
+}
