@@ -55,7 +55,7 @@ namespace VeldaNor.Controllers
         public void UpdateLotItemCodeAttribute(
             Dictionary<int, string> itemKeyLot)
         {
-            var lotRepository = new LotRepository(new SqlConnection(Settings.Default.rmhcentralstore1ConnectionString));
+            var lotRepository = CreateRepository();
             this.UpdateLotAttributes(lotRepository, itemKeyLot);
             lotRepository.Save();
         }
@@ -100,7 +100,7 @@ namespace VeldaNor.Controllers
             }
 
             string lotNumber = barCodeInput.Split(LotScanConfiguration.BarCodeDelimiter)[0].Trim();
-            var lotRepository = new LotRepository(new SqlConnection(Settings.Default.rmhcentralstore1ConnectionString));
+            var lotRepository = CreateRepository();
             ItemLotCode itemLotCode = lotRepository.GetItemLotCodeFromItemID(this.Transaction.Items.Last().ItemID, lotNumber);
             LotCodeDetails = itemLotCode == null ? null : itemLotCode.LotCode;
             return LotCodeDetails;
@@ -115,6 +115,11 @@ namespace VeldaNor.Controllers
         {
             item.Comment = "Lot " + LotCodeDetails;
             return new Dictionary<int, string> { { item.EntryKey, LotCodeDetails } };
+        }
+
+        private static LotRepository CreateRepository()
+        {
+            return new LotRepository(new SqlConnection(Settings.Default.rmhcentralstore1ConnectionString));
         }
     }
 }
