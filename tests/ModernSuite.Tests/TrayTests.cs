@@ -18,6 +18,12 @@ namespace ModernSuite.Tests
 
         private static void WriteEcosystem(string apps) => File.WriteAllText(EcosystemFile, "{ \"apps\": [" + apps + "] }");
 
+        private static string App(string name, int port)
+        {
+            string server = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/ms-server.js"));
+            return "{ \"name\": \"" + name + "\", \"script\": \"" + server + "\", \"env\": { \"MSC_SERVER_NAME\": \"" + name + "\", \"MSC_SERVER_PORT\": " + port + " } }";
+        }
+
         private static void RunPm2(string command)
         {
             var process = Process.Start(new ProcessStartInfo("cmd.exe", "/C pm2 " + command) { UseShellExecute = false });
@@ -27,8 +33,7 @@ namespace ModernSuite.Tests
         [Fact]
         public void TrayMenuShowsAndStopsTheCentralServer()
         {
-            string server = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/ms-server.js"));
-            WriteEcosystem("{ \"name\": \"TestCentral\", \"script\": \"" + server + "\", \"env\": { \"MSC_SERVER_NAME\": \"TestCentral\", \"MSC_SERVER_PORT\": 4450 } }");
+            WriteEcosystem(App("TestCentral", 4450));
             RunPm2("start \"" + EcosystemFile + "\"");
             try
             {
@@ -46,6 +51,27 @@ namespace ModernSuite.Tests
             finally
             {
                 RunPm2("delete TestCentral");
+            }
+        }
+
+        [Fact]
+        public void StopAllStopsEveryServerOfTheEcosystem()
+        {
+            WriteEcosystem(App("TestNorth", 4451) + ", " + App("TestSouth", 4452));
+            RunPm2("start \"" + EcosystemFile + "\"");
+            try
+            {
+                Assert.True(new QueryServerConnection("TestSouth").Execute());
+                var trayView = new MMSTrayView();
+                trayView.trayContextMenu.Items.Cast<ToolStripItem>().Single(item => item.Text == "Stop All").PerformClick();
+                Assert.False(new QueryServerConnection("TestNorth").Execute());
+                Assert.False(new QueryServerConnection("TestSouth").Execute());
+                trayView.ExitThread();
+            }
+            finally
+            {
+                RunPm2("delete TestNorth");
+                RunPm2("delete TestSouth");
             }
         }
 
