@@ -33,7 +33,7 @@ namespace Example
                 Console.WriteLine("Loaded " + extension.Metadata["Name"] + ": " + extension.Value.GetType().FullName);
             }
 
-            Console.WriteLine("Commands: scan ITEMID [QUANTITY] | lot BARCODE | delete | total | void | complete | press BUTTON | close");
+            Console.WriteLine("Commands: scan ITEMID [QUANTITY] | lot BARCODE | delete | order ORDERID | total | void | complete | press BUTTON | close");
             string line;
             while ((line = Console.ReadLine()) != null)
             {
@@ -51,6 +51,9 @@ namespace Example
                         break;
                     case "delete":
                         transaction.DeleteItem(transaction.Items.Last());
+                        break;
+                    case "order":
+                        transaction.Order = new Order { ID = int.Parse(argument) };
                         break;
                     case "total":
                         transaction.CalculateTotal();
