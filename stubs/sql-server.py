@@ -33,8 +33,7 @@ def b_varbyte(data):
     return bytes([len(data)]) + data
 
 
-def datetime_text(days, ticks):
-    moment = EPOCH + datetime.timedelta(days=days, milliseconds=round(ticks * 10 / 3))
+def datetime_text(moment):
     return moment.strftime('%Y-%m-%d %H:%M:%S.') + '%03d' % (moment.microsecond // 1000)
 
 
@@ -78,7 +77,10 @@ def column_type(declared, values):
 def column_value(kind, value):
     type_info, write = COLUMN_TYPES[kind]
     if type_info[0] in (0xE7, 0xA5):
-        return b'\xFF\xFF' if value is None else struct.pack('<H', len(write(value))) + write(value)
+        if value is None:
+            return b'\xFF\xFF'
+        data = write(value)
+        return struct.pack('<H', len(data)) + data
     return b'\x00' if value is None else b_varbyte(write(value))
 
 
@@ -107,7 +109,8 @@ def read_parameter(data, position):
     if kind == 0x6D:
         return name, struct.unpack('<d' if size == 8 else '<f', raw)[0], position
     if kind == 0x6F:
-        return name, datetime_text(*struct.unpack('<iI', raw)), position
+        days, ticks = struct.unpack('<iI', raw)
+        return name, datetime_text(EPOCH + datetime.timedelta(days=days, milliseconds=round(ticks * 10 / 3))), position
     if kind == 0x24:
         return name, str(uuid.UUID(bytes_le=bytes(raw))).upper(), position
     raise ValueError('parameter type 0x%02X is not served' % kind)
@@ -121,7 +124,7 @@ class Database:
         self.procedures = {}
         self.lock = threading.Lock()
         self.connection = sqlite3.connect(':memory:', isolation_level=None, check_same_thread=False)
-        self.connection.create_function('GETDATE', 0, lambda: datetime.datetime.now().strftime('%Y-%m-%d %H:%M:%S.%f')[:-3])
+        self.connection.create_function('GETDATE', 0, lambda: datetime_text(datetime.datetime.now()))
         self.attach('dbo')
 
     def attach(self, schema):
