@@ -33,9 +33,11 @@ namespace MMSProcessManager.Activities
             process.StartInfo.UseShellExecute = false;
             process.StartInfo.CreateNoWindow = true;
             process.Start();
-            process.WaitForExit();
+            process.BeginErrorReadLine();
             StreamReader reader = new StreamReader(process.StandardOutput.BaseStream, Encoding.UTF8);
-            return reader.ReadToEnd();
+            string output = reader.ReadToEnd();
+            process.WaitForExit();
+            return output;
         }
 
         /// <summary>

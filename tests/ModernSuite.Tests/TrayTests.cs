@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using MMSProcessManager;
 using MMSProcessManager.Activities;
@@ -57,21 +58,25 @@ namespace ModernSuite.Tests
         [Fact]
         public void StopAllStopsEveryServerOfTheEcosystem()
         {
-            WriteEcosystem(App("TestNorth", 4451) + ", " + App("TestSouth", 4452));
+            // with many apps, pm2's process list outgrows the output pipe
+            WriteEcosystem(App("TestNorth", 4451) + ", " + App("TestSouth", 4452) + string.Concat(Enumerable.Range(0, 300)
+                .Select(store => ", { \"name\": \"TestIdle" + store + "\", \"script\": \"/bin/true\", \"interpreter\": \"none\", \"autorestart\": false }")));
             RunPm2("start \"" + EcosystemFile + "\"");
             try
             {
                 Assert.True(new QueryServerConnection("TestSouth").Execute());
                 var trayView = new MMSTrayView();
-                trayView.trayContextMenu.Items.Cast<ToolStripItem>().Single(item => item.Text == "Stop All").PerformClick();
+                var stopAll = trayView.trayContextMenu.Items.Cast<ToolStripItem>().Single(item => item.Text == "Stop All");
+                var click = new Thread(stopAll.PerformClick) { IsBackground = true };
+                click.Start();
+                Assert.True(click.Join(TimeSpan.FromMinutes(1)));
                 Assert.False(new QueryServerConnection("TestNorth").Execute());
                 Assert.False(new QueryServerConnection("TestSouth").Execute());
                 trayView.ExitThread();
             }
             finally
             {
-                RunPm2("delete TestNorth");
-                RunPm2("delete TestSouth");
+                RunPm2("delete \"" + EcosystemFile + "\"");
             }
         }
 
