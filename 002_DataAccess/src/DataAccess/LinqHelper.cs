@@ -195,6 +195,12 @@ namespace VeldaNor.DataAccess
             }
             set
             {
+                if ((this._LastUpdated != value))
+                {
+                    this.SendPropertyChanging();
+                    this._LastUpdated = value;
+                    this.SendPropertyChanged("LastUpdated");
+                }
             }
         }
         

@@ -40,7 +40,7 @@ namespace VeldaNor.WebViews.ModernSuite
 
         private void OnSourceChanged(object sender, EventArgs e)
         {
-            Title = webView.Source.AbsoluteUri;
+            Title = webView.Source.GetLeftPart(UriPartial.Path);
         }
 
         private void OnContentLoading(object sender, EventArgs e)
