@@ -131,16 +131,16 @@ namespace MMSProcessManager
         /// <param name="currentConnectionState">bool</param>
         private void SetConnectionState( bool currentConnectionState)
         {
-            ServerState connectionState = ConnectionState; 
+            ServerState previousConnectionState = ConnectionState; 
             ConnectionState = currentConnectionState ? ServerState.Online : ServerState.Offline;
 
-            if (connectionState != ServerState.Online && ConnectionState == ServerState.Online)
+            if (previousConnectionState != ServerState.Online && ConnectionState == ServerState.Online)
             {
                 mmsTrayView.IncreaseNumberOfOnlineStores();
                 return;
             }
 
-            if (connectionState == ServerState.Online && ConnectionState != ServerState.Online)
+            if (previousConnectionState == ServerState.Online && ConnectionState != ServerState.Online)
             {
                 mmsTrayView.DecreaseNumberOfOnlineStores();
             }
