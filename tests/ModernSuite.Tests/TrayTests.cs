@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using MMSProcessManager;
 using MMSProcessManager.Activities;
+using MMSProcessManager.Views;
 using Xunit;
 
 namespace ModernSuite.Tests
@@ -69,6 +70,15 @@ namespace ModernSuite.Tests
                 var stopAll = trayView.trayContextMenu.Items.Cast<ToolStripItem>().Single(item => item.Text == "Stop All");
                 var click = new Thread(stopAll.PerformClick) { IsBackground = true };
                 click.Start();
+                Form statusView = null;
+                while (statusView == null && click.IsAlive)
+                {
+                    statusView = Application.OpenForms.OfType<MMSServiceStatusView>().FirstOrDefault(form => form.IsHandleCreated);
+                }
+
+                // the status window answers while the servers stop
+                IAsyncResult answer = statusView.BeginInvoke(new Func<bool>(() => statusView.Visible));
+                Assert.True(answer.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(30)) && (bool)statusView.EndInvoke(answer));
                 Assert.True(click.Join(TimeSpan.FromMinutes(1)));
                 Assert.False(new QueryServerConnection("TestNorth").Execute());
                 Assert.False(new QueryServerConnection("TestSouth").Execute());
@@ -78,6 +88,27 @@ namespace ModernSuite.Tests
             {
                 RunPm2("delete \"" + EcosystemFile + "\"");
             }
+        }
+
+        [Fact]
+        public void RestartThatFailsShowsWhyAndReportsFailure()
+        {
+            // Mono does not implement ServiceController on Linux
+            string shown = null;
+            EventHandler closeErrorBox = null;
+            closeErrorBox = (sender, e) =>
+            {
+                Form errorBox = Application.OpenForms.Cast<Form>().SingleOrDefault(form => form.Text == "MS service StartUp");
+                if (errorBox != null)
+                {
+                    Application.Idle -= closeErrorBox;
+                    shown = (string)errorBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(errorBox);
+                    errorBox.Close();
+                }
+            };
+            Application.Idle += closeErrorBox;
+            Assert.False(new RestartServer("TestGone", "MS Startup Service - TestGone").Execute());
+            Assert.EndsWith(Environment.NewLine + new NotImplementedException().Message, shown);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using MMSProcessManager.Views;
 using System;
 using System.ServiceProcess;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -17,8 +18,7 @@ namespace MMSProcessManager.Activities
         internal override bool Execute()
         {
             DeletePM2ServerProcess();
-            StartPM2ServerProcess();
-            return true;
+            return StartPM2ServerProcess();
         }
 
         protected virtual string DeletePM2ServerProcess()
@@ -26,7 +26,7 @@ namespace MMSProcessManager.Activities
             return ExecuteExternalProcessNoShell(BuildPm2CommandWithInstanceName("/C", "delete", instanceName));
         }
 
-        protected virtual void StartPM2ServerProcess()
+        protected virtual bool StartPM2ServerProcess()
         {
             MMSServiceStatusView mssStatusView = null;
 
@@ -38,11 +38,18 @@ namespace MMSProcessManager.Activities
                });
                mssStatusView = new MMSServiceStatusView("Starting " + instanceName + "MS Application Service");
                mssStatusView.Show();
-               mssRestartTask.Wait();
+               while (!mssRestartTask.IsCompleted)
+               {
+                 Application.DoEvents();
+                 Thread.Sleep(50);
+               }
+               mssRestartTask.GetAwaiter().GetResult();
+               return true;
             }
             catch (Exception ex) 
             {
                 MessageBox.Show("Error starting up MS service! Check the event viewer log for detailed error info." + Environment.NewLine + ex.Message, "MS service StartUp", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
             finally
             { 
@@ -87,6 +94,10 @@ namespace MMSProcessManager.Activities
 
                 controlledService.Start();
                 controlledService.WaitForStatus(ServiceControllerStatus.Running, new TimeSpan(0,0,startWaitTimeOut));
+            }
+            else
+            {
+                throw new InvalidOperationException("The service " + serviceName + " is not installed.");
             }
         }
 

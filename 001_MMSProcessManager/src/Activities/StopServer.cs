@@ -1,5 +1,6 @@
 using MMSProcessManager.Views;
 using System;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -31,11 +32,17 @@ namespace MMSProcessManager.Activities
                 });
                 mssStatusView = new MMSServiceStatusView("Stopping MS Application Service");
                 mssStatusView.Show();
-                mssStopTask.Wait();
+                while (!mssStopTask.IsCompleted)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                mssStopTask.GetAwaiter().GetResult();
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Error stop MS service! Check the event viewer log for detailed error info." + Environment.NewLine + ex.Message, "Stop MS Service", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
             finally
             {
