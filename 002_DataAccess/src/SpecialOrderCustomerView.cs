@@ -97,13 +97,12 @@ namespace VeldaNor
             try
             {
                 new ExtendedPropertyHandler().AddItemsToOrderBySpecialOrderGuid(_transaction, specialOrderCustomers[currentRowIndex].SpecialOrderGuid);
+                Close();
             }
             catch (Exception ex)
             {
                 Logger.Log("Special order products: " + ex.Message);
             }
-
-            Close();
         }
 
         private void btnClose_Click(object sender, EventArgs e)

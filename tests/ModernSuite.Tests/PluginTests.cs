@@ -186,16 +186,25 @@ namespace ModernSuite.Tests
 
                 transaction.ScanItem(1, 2);
                 Assert.True(mainWindow.EnterPromptText("LOT42"));
+                ExtendedPropertyHandler.SpecialOrderGuid = new Guid("5D1F3C52-8A3E-4C6B-9F51-2B7E0A6D4C11");
+                transaction.Order = new Order { ID = 2 };
                 transaction.CompleteStats();
                 Trace.Flush();
                 Assert.Contains("RetailHero.POS: Transaction completion: no such table: mms.ItemLotActionHistory", log.ToString());
                 using (var store = new RMHStoreDataContext())
                 {
                     Assert.Equal(10, store.ItemLotAttributes.Single().Quantity);
+                    Assert.True(store.ExtendedProperties.Any(property => property.EntityType == "Order" && property.EntityID == 2));
                 }
 
                 transaction.ScanItem(1, 1);
                 Assert.Equal("Scan the lot barcode", mainWindow.PromptMessage);
+                using (var store = new RMHStoreDataContext())
+                {
+                    store.ExecuteCommand("DROP TABLE mms.ItemLotCode");
+                }
+
+                Assert.False(mainWindow.EnterPromptText("LOT42"));
             }
             finally
             {
@@ -247,6 +256,13 @@ namespace ModernSuite.Tests
             Assert.Equal(2, list.SelectedIndices[0]);
             view.Press(Keys.Up);
             Assert.Equal(1, list.SelectedIndices[0]);
+            using (var store = new RMHStoreDataContext())
+            {
+                store.ExecuteCommand("DROP TABLE mms.ProductListEntry");
+            }
+
+            view.Press(Keys.Enter);
+            Assert.False(view.IsDisposed);
 
             view.Press(Keys.Escape);
             Assert.True(view.IsDisposed);

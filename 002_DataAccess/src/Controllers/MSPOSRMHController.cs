@@ -145,7 +145,18 @@ namespace VeldaNor.Controllers
                 {
                     new LotItemHandler { Transaction = this.Transaction }.UpdateLotItemCodeAttribute(itemEntryCommentList);
                 }
+            }
+            catch (Exception ex)
+            {
+                Logger.Log("Transaction completion: " + ex.Message);
+            }
+            finally
+            {
+                itemEntryCommentList.Clear();
+            }
 
+            try
+            {
                 if (this.HasSpecialOrderItems(this.Transaction.Order, this.Transaction.Type))
                 {
                     var extendedPropertyHandler = new ExtendedPropertyHandler();
@@ -157,10 +168,6 @@ namespace VeldaNor.Controllers
             catch (Exception ex)
             {
                 Logger.Log("Transaction completion: " + ex.Message);
-            }
-            finally
-            {
-                itemEntryCommentList.Clear();
             }
         }
 
@@ -307,6 +314,7 @@ namespace VeldaNor.Controllers
             catch (Exception ex)
             {
                 Logger.Log("Lot scan: " + ex.Message);
+                e.Cancel = true;
             }
         }
 
