@@ -3,6 +3,9 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 
 namespace MMSProcessManager.Activities
 {
@@ -64,6 +67,20 @@ namespace MMSProcessManager.Activities
             if (!string.IsNullOrWhiteSpace(executePath))
                 process.StartInfo.WorkingDirectory = executePath;       
             process.Start();
+        }
+
+        /// <summary>
+        /// wait for a background task while the UI keeps painting and answering, and rethrow what the task threw
+        /// </summary>
+        /// <param name="task">background task</param>
+        protected void WaitKeepingUIResponsive(Task task)
+        {
+            while (!task.IsCompleted)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            task.GetAwaiter().GetResult();
         }
 
         /// <summary>

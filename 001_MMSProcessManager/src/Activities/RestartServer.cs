@@ -1,7 +1,6 @@
 using MMSProcessManager.Views;
 using System;
 using System.ServiceProcess;
-using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -38,12 +37,7 @@ namespace MMSProcessManager.Activities
                });
                mssStatusView = new MMSServiceStatusView("Starting " + instanceName + "MS Application Service");
                mssStatusView.Show();
-               while (!mssRestartTask.IsCompleted)
-               {
-                 Application.DoEvents();
-                 Thread.Sleep(50);
-               }
-               mssRestartTask.GetAwaiter().GetResult();
+               WaitKeepingUIResponsive(mssRestartTask);
                return true;
             }
             catch (Exception ex) 

@@ -1,6 +1,5 @@
 using MMSProcessManager.Views;
 using System;
-using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -32,12 +31,7 @@ namespace MMSProcessManager.Activities
                 });
                 mssStatusView = new MMSServiceStatusView("Stopping MS Application Service");
                 mssStatusView.Show();
-                while (!mssStopTask.IsCompleted)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(50);
-                }
-                mssStopTask.GetAwaiter().GetResult();
+                WaitKeepingUIResponsive(mssStopTask);
             }
             catch (Exception ex)
             {
