@@ -32,6 +32,19 @@ namespace ModernSuite.Tests
             process.WaitForExit();
         }
 
+        // Application.OpenForms is shared with the other tests' threads, which may change it while it is read: null then
+        private static Form FindOpenForm(Func<Form, bool> match)
+        {
+            try
+            {
+                return Application.OpenForms.Cast<Form>().FirstOrDefault(match);
+            }
+            catch (InvalidOperationException)
+            {
+                return null;
+            }
+        }
+
         [Fact]
         public void TrayMenuShowsAndStopsTheCentralServer()
         {
@@ -73,7 +86,7 @@ namespace ModernSuite.Tests
                 Form statusView = null;
                 while (statusView == null && click.IsAlive)
                 {
-                    statusView = Application.OpenForms.OfType<MMSServiceStatusView>().FirstOrDefault(form => form.IsHandleCreated);
+                    statusView = FindOpenForm(form => form is MMSServiceStatusView && form.IsHandleCreated);
                 }
 
                 // the status window answers while the servers stop
@@ -98,7 +111,7 @@ namespace ModernSuite.Tests
             EventHandler closeErrorBox = null;
             closeErrorBox = (sender, e) =>
             {
-                Form errorBox = Application.OpenForms.Cast<Form>().SingleOrDefault(form => form.Text == "MS service StartUp");
+                Form errorBox = FindOpenForm(form => form.Text == "MS service StartUp");
                 if (errorBox != null)
                 {
                     Application.Idle -= closeErrorBox;
